@@ -2,7 +2,6 @@ namespace ETHotfix
 {
     using pbc = global::Google.Protobuf.Collections;
     using pb = global::Google.Protobuf;
-    using pbr = global::Google.Protobuf.Reflection;
     using scg = global::System.Collections.Generic;
     /// <summary>
     /// Registers this class under message number 18031. The number must be unique and must match on
