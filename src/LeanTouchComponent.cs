@@ -1,14 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using BDFramework.DataListener;
-using BDFramework.Diagnosis;
-using BDFramework.Event;
-using BDFramework.FileSystem.FairyGui;
 using BDFramework.ResourceMgr;
 using BDFramework.UFlux;
 using BDFramework.UI;
-using Cysharp.Threading.Tasks;
-using FairyGUI;
 using Game;
 using Lean.Touch;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using ETModel;
-using ETModel.GameEvent;
 using UnityEngine;
 
 namespace ETHotfix
