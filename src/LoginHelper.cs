@@ -1,6 +1,5 @@
 using BDFramework;
 using BDFramework.DataListener;
-using BDFramework.Log;
 using BDFramework.Mgr;
 using BDFramework.ScreenView;
 using ETModel;
@@ -84,6 +83,7 @@ namespace ETHotfix
                 return;
             }
 
+            UserComponent.Instance.User = g2CLoginGate.User;
             // The heartbeat is attached only after the gate accepts the key.
             SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
 
@@ -319,6 +319,7 @@ namespace ETHotfix
                     else
                     {
                         Debug.Log("4");
+                        UserComponent.Instance.User = g2CLoginGate.User;
                         // A reconnection does not add another HeartbeatComponent.
                         if (!isReconnection)
                         {

@@ -21,7 +21,6 @@ namespace Tests
 
         private LeanTouchComponent StartFiring()
         {
-            Scene.Scene.AddComponent<DataListenerComponent>();
             Scene.Scene.AddComponent<FireComponent>();
             Scene.Scene.AddComponent<PlayerComponent>();
             DataListenerTools.AddListener(DataListenerComponent.Instance.CustomDataListenerServer, Msg.RedPocketProgressClient, o => this.shots.Add((Time.time, (bool)o)));
@@ -229,7 +228,7 @@ namespace Tests
         [Fact]
         public void GoldAndRedDiamondUpdatesChangeTheUser()
         {
-            UserComponent users = Scene.Scene.AddComponent<UserComponent>();
+            UserComponent users = UserComponent.Instance;
             users.User = new User { Gold = 1, RedDiamond = 2 };
             DataListenerTools.SetData(DataListenerServer.GetService("UpdateGold"), Msg.UpdateGold, new Actor_UpdateUserGold { AllGold = 5000 });
             DataListenerTools.SetData(DataListenerServer.GetService("UpdateRedDiamond"), Msg.UpdateRedDiamond, new Actor_UpdateUserRedDiamond { AllRedDiamond = 77 });

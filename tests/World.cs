@@ -1,4 +1,11 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using BDFramework;
 using BDFramework.DataListener;
+using ETHotfix;
+using GameServer;
 using UnityEngine;
 
 namespace Tests
@@ -10,19 +17,70 @@ namespace Tests
         {
             EngineLoop.Reset();
             DataListenerServer.Clear();
+            PlayerPrefs.DeleteAll();
+            AndroidJavaObject.CallLog.Clear();
+            AndroidJavaObject.Answers.Clear();
+            LoginHelper.IsInLogin = false;
+            typeof(LoginHelper).GetField("HasGetChannel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             ETModel.Game.Close();
             ETHotfix.Game.Close();
-            ETHotfix.Game.EventSystem.Add(typeof(ETHotfix.Msg).Assembly);
+            ETHotfix.Game.EventSystem.Add(typeof(Msg).Assembly);
+            ETModel.OpcodeTypes.Add(typeof(Msg).Assembly);
+            BDFramework.ScreenView.ScreenViewManager.Inst.Init();
+            ETModel.Game.Scene.AddComponent<ETModel.TimerComponent>();
+            ETModel.Game.Scene.AddComponent<ETModel.NetOuterComponent>();
+            ETHotfix.Game.Scene.AddComponent<MessageDispatcherComponent>();
+            ETHotfix.Game.Scene.AddComponent<DataListenerComponent>();
+            ETHotfix.Game.Scene.AddComponent<UserComponent>();
+            ETHotfix.Game.Scene.AddComponent<FlyingComponent>();
+            ETHotfix.Game.Scene.AddComponent<ChargeComponent>();
         }
 
         /// <summary>Runs frames of 50 ms for that many seconds.</summary>
         public static void Run(float seconds)
         {
-            for (int i = 0; i < (int)System.Math.Round(seconds / 0.05f); i++)
+            for (int i = 0; i < (int)Math.Round(seconds / 0.05f); i++)
             {
                 EngineLoop.Tick(0.05f);
                 ETHotfix.Game.EventSystem.Update();
             }
+        }
+
+        /// <summary>Runs frames, giving the network real time, until the condition holds; fails after 5 s.</summary>
+        public static void RunUntil(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(5))
+                {
+                    throw new TimeoutException("condition not reached");
+                }
+                Thread.Sleep(2);
+                Run(0.05f);
+            }
+        }
+
+        /// <summary>The stand-in server with its shipped replies, on a free port that the settings point at.</summary>
+        public static ReplyServer StartServer()
+        {
+            ReplyServer server = ReplyServer.Load(Path.Combine(AppContext.BaseDirectory, "replies.json"));
+            server.Start(0);
+            server.Replies["A0002_Login_C2R"][0].Fields["GateAddress"] = server.Address;
+            Config.Inst.Data.Port = server.Port;
+            return server;
+        }
+
+        /// <summary>The texts of the tips on screen.</summary>
+        public static string[] Tips()
+        {
+            Transform tips = FlyingComponent.Instance.GameObject.transform;
+            string[] texts = new string[tips.childCount];
+            for (int i = 0; i < texts.Length; i++)
+            {
+                texts[i] = tips.GetChild(i).Find("Text").GetComponent<UnityEngine.UI.Text>().text;
+            }
+            return texts;
         }
     }
 }

@@ -250,7 +250,7 @@ namespace UnityEngine
         Exception,
     }
 
-    public static class Application
+    public static partial class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
