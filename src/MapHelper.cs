@@ -92,6 +92,7 @@ namespace ETHotfix
             {
                 Log.Error("进入房间失败！请重试！");
             }
+            CurrentMapId = mapId;
             SessionComponent.Instance.Session.Send(new Actor_GamerReady_ClickFish { MapId = mapId });
 
             // The data requests below go out only after a 1000 ms wait following the ready

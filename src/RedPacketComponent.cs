@@ -1,13 +1,8 @@
 using System;
 using BDFramework.DataListener;
-using BDFramework.Diagnosis;
-using BDFramework.Event;
-using BDFramework.FileSystem.FairyGui;
 using BDFramework.ResourceMgr;
 using BDFramework.UFlux;
 using BDFramework.UI;
-using Cysharp.Threading.Tasks;
-using FairyGUI;
 using Game;
 using UnityEngine;
 

@@ -34,6 +34,7 @@ namespace Tests
             ETHotfix.Game.Scene.AddComponent<UserComponent>();
             ETHotfix.Game.Scene.AddComponent<FlyingComponent>();
             ETHotfix.Game.Scene.AddComponent<ChargeComponent>();
+            ETHotfix.Game.Scene.AddComponent<BagComponent>();
         }
 
         /// <summary>Runs frames of 50 ms for that many seconds.</summary>

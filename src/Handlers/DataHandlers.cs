@@ -36,4 +36,40 @@ namespace ETHotfix
 
 		protected override string Name => Msg.UpdateRedDiamond;
 	}
+
+	[MessageHandler]
+	public class Actor_GetRedPocketProgressHandler : DataHandler<Actor_GetRedPocketProgress>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.RedPocketProgress;
+	}
+
+	[MessageHandler]
+	public class Actor_GetRedPocketProgressExHandler : DataHandler<Actor_GetRedPocketProgressEx>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.RedPocketProgressEx;
+	}
+
+	[MessageHandler]
+	public class Actor_GetBatteryInfoHandler : AMHandler<Actor_GetBatteryInfo>
+	{
+		protected override ETTask Run(ETModel.Session session, Actor_GetBatteryInfo message)
+		{
+			MapHelper.BatteryInfos = message.BatteryInfos;
+			return ETTask.CompletedTask;
+		}
+	}
+
+	[MessageHandler]
+	public class Actor_GetCannonMultipleInfoHandler : AMHandler<Actor_GetCannonMultipleInfo>
+	{
+		protected override ETTask Run(ETModel.Session session, Actor_GetCannonMultipleInfo message)
+		{
+			MapHelper.CannonMultipleInfos = message.CannonMultipleInfos;
+			return ETTask.CompletedTask;
+		}
+	}
 }

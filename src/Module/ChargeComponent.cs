@@ -20,5 +20,11 @@ namespace ETHotfix
 
 		/// <summary>Which game this is, from the settings.</summary>
 		public string GameId => Config.Inst.Data.GameId;
+
+		/// <summary>Asks the server for the player's charge details.</summary>
+		public void GetUserChargeDetails()
+		{
+			SessionComponent.Instance.Session.Send(new Actor_GetUserChargeDetails());
+		}
 	}
 }
