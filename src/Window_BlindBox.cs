@@ -8,8 +8,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BDFramework.Mgr;
 using BDFramework.ScreenView;
-using DG.Tweening;
-using UnityEngine.SceneManagement;
 
 namespace ETHotfix
 {

@@ -27,6 +27,12 @@ namespace Tests
             ETHotfix.Game.EventSystem.Add(typeof(Msg).Assembly);
             ETModel.OpcodeTypes.Add(typeof(Msg).Assembly);
             BDFramework.ScreenView.ScreenViewManager.Inst.Init();
+            BDFramework.UI.UIManager.Inst.Init();
+            foreach (Type type in typeof(Msg).Assembly.GetTypes())
+            {
+                BDFramework.UI.UIManager.Inst.CheckType(type);
+            }
+            ETModel.Game.Scene.AddComponent<ETModel.ResourcesComponent>();
             ETModel.Game.Scene.AddComponent<ETModel.TimerComponent>();
             ETModel.Game.Scene.AddComponent<ETModel.NetOuterComponent>();
             ETHotfix.Game.Scene.AddComponent<MessageDispatcherComponent>();
@@ -35,6 +41,8 @@ namespace Tests
             ETHotfix.Game.Scene.AddComponent<FlyingComponent>();
             ETHotfix.Game.Scene.AddComponent<ChargeComponent>();
             ETHotfix.Game.Scene.AddComponent<BagComponent>();
+            ETHotfix.Game.Scene.AddComponent<NoviceComponent>();
+            ETHotfix.Game.Scene.AddComponent<ItemGetComponent>();
         }
 
         /// <summary>Runs frames of 50 ms for that many seconds.</summary>

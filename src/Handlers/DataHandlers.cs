@@ -72,4 +72,44 @@ namespace ETHotfix
 			return ETTask.CompletedTask;
 		}
 	}
+
+	[MessageHandler]
+	public class Actor_GetBlindBoxDataHandler : DataHandler<Actor_GetBlindBoxData>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.BlindBoxData;
+	}
+
+	[MessageHandler]
+	public class Actor_GetBlindBoxRewardHandler : DataHandler<Actor_GetBlindBoxReward>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.BlindBoxReward;
+	}
+
+	[MessageHandler]
+	public class Actor_TreasureLootDataHandler : DataHandler<Actor_TreasureLootData>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.TreasureLootData;
+	}
+
+	[MessageHandler]
+	public class Actor_JoinTreasureLootHandler : DataHandler<Actor_JoinTreasureLoot>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.JoinTreasureLoot;
+	}
+
+	[MessageHandler]
+	public class Actor_TreasureLootHistoryDataHandler : DataHandler<Actor_TreasureLootHistoryData>
+	{
+		protected override DataListenerServer Service => DataListenerComponent.Instance.ProtoDataListenerServer;
+
+		protected override string Name => Msg.TreasureLootHistoryData;
+	}
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace ETHotfix
 {
 	[ETModel.ObjectSystem]
@@ -15,6 +17,15 @@ namespace ETHotfix
 	public class BagComponent:Component
 	{
 		public static BagComponent Instance;
+
+		private Dictionary<int, ItemConfig> items;
+
+		/// <summary>The item's name from the item config; an unknown item has none.</summary>
+		public string GetItemName(int itemId)
+		{
+			this.items ??= Configs.Load<ItemConfig>("ItemConfig");
+			return this.items.TryGetValue(itemId, out ItemConfig item)? item.Name : "";
+		}
 
 		/// <summary>Asks the server for the player's bag.</summary>
 		public void GetBagInfos()

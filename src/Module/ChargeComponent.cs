@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using BDFramework;
 
 namespace ETHotfix
@@ -20,6 +21,15 @@ namespace ETHotfix
 
 		/// <summary>Which game this is, from the settings.</summary>
 		public string GameId => Config.Inst.Data.GameId;
+
+		private Dictionary<int, ChargeConfig> charges;
+
+		/// <summary>The charge of that good from the charge config, or null.</summary>
+		public ChargeConfig GetChargeByGoodId(int goodId)
+		{
+			this.charges ??= Configs.Load<ChargeConfig>("ChargeConfig");
+			return this.charges.TryGetValue(goodId, out ChargeConfig charge)? charge : null;
+		}
 
 		/// <summary>Asks the server for the player's charge details.</summary>
 		public void GetUserChargeDetails()

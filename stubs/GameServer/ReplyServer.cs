@@ -77,7 +77,7 @@ namespace GameServer
                     new Thread(() => this.Serve(client)) { IsBackground = true, Name = "server client" }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
             {
                 // The listener was stopped.
             }

@@ -54,6 +54,9 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
+        /// <summary>The first active GameObject of that name.</summary>
+        public static GameObject Find(string name) => All.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
+
         public GameObject gameObject => this;
 
         public int layer { get; set; }
