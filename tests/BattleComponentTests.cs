@@ -21,10 +21,8 @@ namespace Tests
 
         private LeanTouchComponent StartFiring()
         {
-            Scene.Scene.AddComponent<FireComponent>();
-            Scene.Scene.AddComponent<PlayerComponent>();
             DataListenerTools.AddListener(DataListenerComponent.Instance.CustomDataListenerServer, Msg.RedPocketProgressClient, o => this.shots.Add((Time.time, (bool)o)));
-            return Scene.Scene.AddComponent<LeanTouchComponent>();
+            return Scene.Scene.GetComponent<LeanTouchComponent>();
         }
 
         private static string Animation() =>
@@ -130,7 +128,7 @@ namespace Tests
         [Fact]
         public void ThePlayerSitsUnderItsComponentLoopingDa3()
         {
-            PlayerComponent player = Scene.Scene.AddComponent<PlayerComponent>();
+            PlayerComponent player = Scene.Scene.GetComponent<PlayerComponent>();
             Assert.Same(player.GameObject.transform, player.PlayerObj.transform.parent);
             Assert.Equal(new Vector3(0, -2.5f, 0), player.PlayerObj.transform.localPosition);
             Spine.TrackEntry track = player.PlayerObj.transform.Find("Spine").GetComponent<SkeletonAnimation>().state.GetCurrent(0);
@@ -140,7 +138,7 @@ namespace Tests
         [Fact]
         public void ThePlaneIsHiddenUntilStartAndHiddenAgainByEnd()
         {
-            UserPlaneConponent plane = Scene.Scene.AddComponent<UserPlaneConponent>();
+            UserPlaneConponent plane = Scene.Scene.GetComponent<UserPlaneConponent>();
             Assert.Same(plane, UserPlaneConponent.Instance);
             Assert.Same(plane.GameObject.transform, plane.UserPlaneGo.transform.parent);
             Assert.Equal(new Vector3(1, -2, 1), plane.UserPlaneGo.transform.localPosition);
@@ -154,7 +152,7 @@ namespace Tests
         [Fact]
         public void ARightClickOnTheMapSetsTheClickPoint()
         {
-            OperaComponent opera = Scene.Scene.AddComponent<OperaComponent>();
+            OperaComponent opera = Scene.Scene.GetComponent<OperaComponent>();
             GameObject map = new GameObject("map") { layer = LayerMask.NameToLayer("Map") };
             map.transform.position = new Vector3(10, 20, 5);
             map.AddComponent<BoxCollider>().size = new Vector3(4, 4, 2);
@@ -199,7 +197,7 @@ namespace Tests
             bar.Dispose();
             Assert.Equal(0f, barObject.GetComponent<GuiProgressBar>().Value);
 
-            ProgressBarComponent component = Scene.Scene.AddComponent<ProgressBarComponent>();
+            ProgressBarComponent component = Scene.Scene.GetComponent<ProgressBarComponent>();
             Assert.Same(component, ProgressBarComponent.Instance);
             component.Dispose();
             Assert.Null(ProgressBarComponent.Instance);
@@ -208,7 +206,7 @@ namespace Tests
         [Fact]
         public void TheWorldBossLosesHpAndEndBossClearsOnlyTheRoundTimer()
         {
-            WorldBossComponent boss = Scene.Scene.AddComponent<WorldBossComponent>();
+            WorldBossComponent boss = Scene.Scene.GetComponent<WorldBossComponent>();
             boss.BossId = 3;
             boss.MaxHp = boss.CurrentHp = 1000;
             boss.RoundCountDownTime = 30;

@@ -98,8 +98,7 @@ namespace Tests
         [Fact]
         public void RedPacketsFollowTheServersProgressAndCountShotsOnMap2()
         {
-            ETHotfix.Game.Scene.AddComponent<FireComponent>();
-            RedPacketComponent redPacket = ETHotfix.Game.Scene.AddComponent<RedPacketComponent>();
+            RedPacketComponent redPacket = ETHotfix.Game.Scene.GetComponent<RedPacketComponent>();
             _ = MapHelper.StartMatch(2);
             World.RunUntil(() => redPacket.TotalFireCount == 120 && MapHelper.CannonMultipleInfos.Count == 3 && MapHelper.BatteryInfos.Count == 3);
             Assert.Equal(1500, redPacket.Progress.UserHarm);

@@ -22,27 +22,10 @@ namespace Tests
             AndroidJavaObject.Answers.Clear();
             LoginHelper.IsInLogin = false;
             typeof(LoginHelper).GetField("HasGetChannel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            ETHotfix.MapHelper.CurrentMapId = 0;
             ETModel.Game.Close();
             ETHotfix.Game.Close();
-            ETHotfix.Game.EventSystem.Add(typeof(Msg).Assembly);
-            ETModel.OpcodeTypes.Add(typeof(Msg).Assembly);
-            BDFramework.ScreenView.ScreenViewManager.Inst.Init();
-            BDFramework.UI.UIManager.Inst.Init();
-            foreach (Type type in typeof(Msg).Assembly.GetTypes())
-            {
-                BDFramework.UI.UIManager.Inst.CheckType(type);
-            }
-            ETModel.Game.Scene.AddComponent<ETModel.ResourcesComponent>();
-            ETModel.Game.Scene.AddComponent<ETModel.TimerComponent>();
-            ETModel.Game.Scene.AddComponent<ETModel.NetOuterComponent>();
-            ETHotfix.Game.Scene.AddComponent<MessageDispatcherComponent>();
-            ETHotfix.Game.Scene.AddComponent<DataListenerComponent>();
-            ETHotfix.Game.Scene.AddComponent<UserComponent>();
-            ETHotfix.Game.Scene.AddComponent<FlyingComponent>();
-            ETHotfix.Game.Scene.AddComponent<ChargeComponent>();
-            ETHotfix.Game.Scene.AddComponent<BagComponent>();
-            ETHotfix.Game.Scene.AddComponent<NoviceComponent>();
-            ETHotfix.Game.Scene.AddComponent<ItemGetComponent>();
+            Init.Start();
         }
 
         /// <summary>Runs frames of 50 ms for that many seconds.</summary>
@@ -51,7 +34,7 @@ namespace Tests
             for (int i = 0; i < (int)Math.Round(seconds / 0.05f); i++)
             {
                 EngineLoop.Tick(0.05f);
-                ETHotfix.Game.EventSystem.Update();
+                Init.Update();
             }
         }
 

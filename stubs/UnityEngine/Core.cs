@@ -21,6 +21,10 @@ namespace UnityEngine
             throw new NotSupportedException("the stand-in instantiates GameObjects only");
         }
 
+        /// <summary>The components of that type on active GameObjects.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Component =>
+            GameObject.All.Where(g => g.activeInHierarchy).SelectMany(g => g.Components.Prepend(g.transform)).OfType<T>().ToArray();
+
         public static void Destroy(Object obj)
         {
             (obj as GameObject)?.DestroyObject();
