@@ -57,8 +57,6 @@ namespace BDFramework.UFlux
     {
         public Transform Transform { get; }
 
-        public bool IsOpen { get; private set; }
-
         protected AWindow(string path) : this(UnityEngine.Object.Instantiate(BResources.Load<GameObject>(path)).transform)
         {
         }
@@ -88,13 +86,11 @@ namespace BDFramework.UFlux
 
         public virtual void Open()
         {
-            this.IsOpen = true;
             this.Transform.gameObject.SetActive(true);
         }
 
         public virtual void Close()
         {
-            this.IsOpen = false;
             this.Transform.gameObject.SetActive(false);
         }
 

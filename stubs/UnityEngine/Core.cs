@@ -229,10 +229,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y) : this(x, y, 0)
-        {
-        }
-
         public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 forward => new Vector3(0, 0, 1);
 
@@ -274,7 +270,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Application.Report(message, LogType.Log);
-        public static void LogWarning(object message) => Application.Report(message, LogType.Warning);
         public static void LogError(object message) => Application.Report(message, LogType.Error);
     }
 

@@ -102,8 +102,6 @@ namespace UnityEngine
         /// <summary>The host presses or releases a mouse button; frames see it from the next Tick on.</summary>
         public static void SetMouseButton(int button, bool down) => held[button] = down;
 
-        public static bool GetMouseButton(int button) => thisFrame[button];
-
         public static bool GetMouseButtonDown(int button) => thisFrame[button] && !lastFrame[button];
 
         public static bool GetMouseButtonUp(int button) => !thisFrame[button] && lastFrame[button];
