@@ -320,10 +320,11 @@ namespace ETHotfix
                     {
                         Debug.Log("4");
                         UserComponent.Instance.User = g2CLoginGate.User;
-                        // A reconnection does not add another HeartbeatComponent.
+                        // A reconnection does not add another HeartbeatComponent and stays on its view.
                         if (!isReconnection)
                         {
                             SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
+                            ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Lobby);
                         }
                         LoginHelper.IsInLogin = false;
                     }

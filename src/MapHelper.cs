@@ -91,6 +91,7 @@ namespace ETHotfix
             if (rsp.Error != 0)
             {
                 Log.Error("进入房间失败！请重试！");
+                return;
             }
             CurrentMapId = mapId;
             SessionComponent.Instance.Session.Send(new Actor_GamerReady_ClickFish { MapId = mapId });

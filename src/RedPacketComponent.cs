@@ -131,11 +131,10 @@ namespace ETHotfix
 
             int harm = message.UserHarm;
             int redHarm = message.RedPocketConfig[index].RedPocketCodition;
-            // The division rounds up. For example, threshold 1000, harm 400, 2 in battle and level
-            // 50: 600/100 gives 6, and the remainder check uses redHarm minus 600, which is
-            // positive, so the result is 7. A zero battle count or level throws.
+            // The division rounds up on the harm still needed. For example, threshold 1000, harm
+            // 400, 2 in battle and level 50: 600/100 gives 6. A zero battle count or level throws.
             long attackCount = (redHarm - harm) / (inBattleCount * cannonMultipleInfo.Level);
-            if ((redHarm - (attackCount * (inBattleCount * cannonMultipleInfo.Level))) > 0)
+            if ((redHarm - harm - (attackCount * (inBattleCount * cannonMultipleInfo.Level))) > 0)
             {
                 attackCount++;
             }
@@ -160,11 +159,10 @@ namespace ETHotfix
 
             int harm = message.UserHarm;
             int redHarm = message.RedPocketConfig[index].RedPocketCodition;
-            // The quotient divides by the level alone, while the round-up check multiplies by the
-            // battle count too. No clamp is applied, so a reached threshold gives a negative or
-            // zero count.
-            long attackCount = (redHarm - harm) / (cannonMultipleInfo.Level);
-            if ((redHarm - (attackCount * (inBattleCount * cannonMultipleInfo.Level))) > 0)
+            // Counted as the form above: per shot, battle count times level, rounded up on the harm
+            // still needed. No clamp is applied, so a reached threshold gives a negative or zero count.
+            long attackCount = (redHarm - harm) / (inBattleCount * cannonMultipleInfo.Level);
+            if ((redHarm - harm - (attackCount * (inBattleCount * cannonMultipleInfo.Level))) > 0)
             {
                 attackCount++;
             }

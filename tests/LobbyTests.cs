@@ -60,16 +60,19 @@ namespace Tests
         }
 
         [Fact]
-        public void AnErrorInTheStartReplyIsLogged()
+        public void ARefusedStartIsLoggedAndSendsNothingMore()
         {
             List<string> errors = new List<string>();
             Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
             Application.logMessageReceived += onLog;
-            this.server.Replies["C2G_StartMatch_Req"] = new List<Reply> { new Reply { Type = "G2C_StartMatch_Back", Fields = JsonNode.Parse("{\"Error\": 3}").AsObject() } };
+            MapHelper.CurrentMapId = 3;
+            this.server.Replies["C2G_StartMatch_Req"] = new List<Reply> { new Reply { Type = "G2C_StartMatch_Back", Fields = JsonNode.Parse("{\"Error\": 50231}").AsObject() } };
             _ = MapHelper.StartMatch(1);
-            World.RunUntil(() => this.ReceivedNames().Contains("Actor_GamerReady_ClickFish"));
+            World.RunUntil(() => errors.Contains("进入房间失败！请重试！"));
+            World.Run(1.5f);
             Application.logMessageReceived -= onLog;
-            Assert.Contains("进入房间失败！请重试！", errors);
+            Assert.Equal(3, MapHelper.CurrentMapId);
+            Assert.Equal(new[] { "C2G_StartMatch_Req" }, this.ReceivedNames().SkipWhile(n => n != "C2G_StartMatch_Req").Where(n => n != "C2G_Heartbeat"));
         }
 
         [Fact]
@@ -115,8 +118,13 @@ namespace Tests
 
             // Harm 1500 against 1000 / 2000 / 5000, two batteries in battle, cannon level 10.
             Assert.Equal(0, redPacket.GetCanGetRedPacketIndex());
-            Assert.Equal(26, redPacket.GetNeedAttackCount());
-            Assert.Equal(51, redPacket.GetNeedAttackCount(1));
+            // 500 still needed at 20 a shot: exactly 25; 490 rounds up to 25 too.
+            Assert.Equal(25, redPacket.GetNeedAttackCount());
+            Assert.Equal(25, redPacket.GetNeedAttackCount(1));
+            redPacket.Progress.UserHarm = 1510;
+            Assert.Equal(25, redPacket.GetNeedAttackCount());
+            Assert.Equal(25, redPacket.GetNeedAttackCount(1));
+            redPacket.Progress.UserHarm = 1500;
             Assert.True(redPacket.IsIndexRedPacketCanGet(0));
             Assert.False(redPacket.IsIndexRedPacketCanGet(1));
             redPacket.Progress.UserHarm = 6000;

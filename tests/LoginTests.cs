@@ -86,8 +86,10 @@ namespace Tests
             AndroidJavaObject.Answers["GetOAID"] = "oaid9";
             this.Reply("A0002_Login_C2R", "A0002_Login_R2C",
                 $"{{\"GateAddress\": \"{this.server.Address}\", \"GateLoginKey\": 5, \"UserId\": 42, \"IsNewer\": true, \"WeChatLoginToken\": \"wx-token\"}}");
+            ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             LoginHelper.CommonLogin(5, "code123").Coroutine();
             World.RunUntil(() => UserComponent.Instance.User != null);
+            Assert.True(InLobby());
             Application.platform = RuntimePlatform.WindowsEditor;
 
             A0002_Login_C2R realm = Assert.Single(this.Received<A0002_Login_C2R>());
@@ -97,8 +99,16 @@ namespace Tests
                 AndroidJavaObject.CallLog.Where(c => c.StartsWith("reyun") || c.StartsWith("onUser")));
             Assert.NotNull(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
             Assert.False(LoginHelper.IsInLogin);
+            List<string> logs = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
+            Application.logMessageReceived += onLog;
+            World.Run(10);
+            Application.logMessageReceived -= onLog;
+            Assert.Contains("登陆已成功，不需要操作", logs);
+            Assert.DoesNotContain("登陆超时，请重新尝试", World.Tips());
 
-            // A reconnection reports nothing to the Java side and adds no second heartbeat.
+            // A reconnection reports nothing to the Java side, adds no second heartbeat and stays on its view.
+            ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             AndroidJavaObject.CallLog.Clear();
             LoginHelper.CommonLogin(4, "acc", true).Coroutine();
             World.RunUntil(() => this.Received<A0003_LoginGate_C2G>().Length == 2);
@@ -106,6 +116,7 @@ namespace Tests
             Assert.Equal("acc@1030@imei9@oaid9", this.Received<A0002_Login_C2R>()[1].DataStr);
             Assert.DoesNotContain(AndroidJavaObject.CallLog, c => c.StartsWith("onUser") || c.StartsWith("reyun"));
             Assert.Null(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
+            Assert.False(InLobby());
         }
 
         [Fact]
