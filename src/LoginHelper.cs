@@ -47,16 +47,23 @@ namespace ETHotfix
             ETModel.Session session = ETModel.Game.Scene.GetComponent<NetOuterComponent>().Create(gameConfig.ServerAddress());
             Session realmSession = ComponentFactory.Create<Session, ETModel.Session>(session, true);
 
-            // The realm session serves this single call and is disposed once the reply arrives;
-            // the gate address and key come from that reply.
-            A0002_Login_R2C r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType=4, DataStr=account});
-            realmSession.Dispose();
+            // The realm session serves this single call and is disposed once the reply arrives or
+            // the call fails; the gate address and key come from that reply.
+            A0002_Login_R2C r2CLogin;
+            try
+            {
+                r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType=4, DataStr=account});
+            }
+            finally
+            {
+                realmSession.Dispose();
+            }
 
             Debug.Log("2");
 
-            if (r2CLogin.Error == 200102)
+            if (r2CLogin.Error != 0)
             {
-                BDebug.LogError("登录失败...>" + 200102);
+                BDebug.LogError("登录失败...>" + r2CLogin.Error);
                 return;
             }
 
@@ -74,11 +81,16 @@ namespace ETHotfix
             Debug.Log("3");
 
             // 创建一个ETHotfix层的Session, 用来进行消息的接收
+            // Added only when missing, so a later login reuses it and swaps its Session.
             Session session1 = ComponentFactory.Create<Session, ETModel.Session>(gateSession, true);
-            Game.Scene.AddComponent<SessionComponent>().Session = session1;
+            if (Game.Scene.GetComponent<SessionComponent>() == null)
+            {
+                Game.Scene.AddComponent<SessionComponent>();
+            }
+            Game.Scene.GetComponent<SessionComponent>().Session = session1;
 
             var g2CLoginGate = (A0003_LoginGate_G2C)await SessionComponent.Instance.Session.Call(new A0003_LoginGate_C2G() { GateLoginKey = r2CLogin.GateLoginKey });
-            if (g2CLoginGate.Error == 100006)
+            if (g2CLoginGate.Error != 0)
             {
                 return;
             }
@@ -117,13 +129,17 @@ namespace ETHotfix
                 {
                     text = "1000";
                 }
-                // A "0", null or empty result falls back to channel 1000, as does a thrown call.
+                // A "0", null, empty or non-numeric result falls back to channel 1000, as does a
+                // thrown call.
                 if (text == "0" || string.IsNullOrEmpty(text))
                 {
                     text = "1000";
                 }
                 int result = 1000;
-                int.TryParse(text, out result);
+                if (!int.TryParse(text, out result))
+                {
+                    result = 1000;
+                }
                 LoginHelper.ChannelId = result;
                 LoginHelper.HasGetChannel = true;
                 return result;
@@ -157,8 +173,8 @@ namespace ETHotfix
 
             UserComponent.Instance.IsGameStart = false;
             // The timeout coroutine starts on every attempt and fires after 10 seconds whether or
-            // not the login finished.
-            IEnumeratorTool.StartCoroutine(OnLoginTimeOut());
+            // not the login finished; a later attempt supersedes it.
+            IEnumeratorTool.StartCoroutine(OnLoginTimeOut(++LoginAttempt));
 
             try
             {
@@ -218,10 +234,17 @@ namespace ETHotfix
             GameConfig gameConfig = Config.Inst.Data;
             ETModel.Session session = ETModel.Game.Scene.GetComponent<NetOuterComponent>().Create(gameConfig.ServerAddress());
             Session realmSession = ComponentFactory.Create<Session, ETModel.Session>(session, true);
-            // If this await throws, IsInLogin stays true until OnLoginTimeOut clears it, and that
-            // happens only while the login view is shown.
-            A0002_Login_R2C r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlantformType = plantformType, DataStr = dataStr});            
-            realmSession.Dispose();
+            // If this await throws, the realm session is disposed and IsInLogin cleared all the same.
+            A0002_Login_R2C r2CLogin;
+            try
+            {
+                r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlantformType = plantformType, DataStr = dataStr});
+            }
+            finally
+            {
+                realmSession.Dispose();
+                LoginHelper.IsInLogin = false;
+            }
 
             Debug.Log("2");
             FlyingComponent.Instance.ShowTips("连接成功！登录中……");
@@ -320,10 +343,10 @@ namespace ETHotfix
                     {
                         Debug.Log("4");
                         UserComponent.Instance.User = g2CLoginGate.User;
-                        // A reconnection does not add another HeartbeatComponent and stays on its view.
+                        // Every new gate session gets its heartbeat; a reconnection stays on its view.
+                        SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
                         if (!isReconnection)
                         {
-                            SessionComponent.Instance.Session.AddComponent<HeartbeatComponent>();
                             ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Lobby);
                         }
                         LoginHelper.IsInLogin = false;
@@ -333,13 +356,22 @@ namespace ETHotfix
         }
 
         /// <summary>
-        /// Runs 10 seconds after every attempt, including successful ones, and always publishes
-        /// LoginResultMsg. It clears IsInLogin and shows the timeout tip only if the login view is
-        /// still current; otherwise it only logs.
+        /// 当前登录尝试的序号
         /// </summary>
-        private static IEnumerator OnLoginTimeOut()
+        private static int LoginAttempt;
+
+        /// <summary>
+        /// Runs 10 seconds after every attempt, including successful ones, and publishes
+        /// LoginResultMsg unless a later attempt has started. It clears IsInLogin and shows the
+        /// timeout tip only if the login view is still current; otherwise it only logs.
+        /// </summary>
+        private static IEnumerator OnLoginTimeOut(int attempt)
         {
             yield return new WaitForSeconds(10f);
+            if (attempt != LoginAttempt)
+            {
+                yield break;
+            }
             DataListenerTools.AddData(DataListenerServer.GetService("LoginResultData"), Msg.LoginResultMsg);
             DataListenerTools.SetData(DataListenerServer.GetService("LoginResultData"), Msg.LoginResultMsg, false, true);
             if (ScreenViewManager.Inst.MainLayer.CheckCurrentView(ScreenViewEnum.Login))

@@ -54,24 +54,36 @@ namespace Tests
             World.RunUntil(() => this.Received<C2G_Heartbeat>().Length == 1);
             World.Run(HeartbeatComponent.Interval / 1000f);
             World.RunUntil(() => this.Received<C2G_Heartbeat>().Length == 2);
+
+            // A second login in the same process swaps in a new gate session with its own heartbeat.
+            LoginHelper.Login("pilot7", "secret").Coroutine();
+            World.RunUntil(() => SessionComponent.Instance.Session != gate && SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>() != null);
+            Assert.Same(ETModel.SessionComponent.Instance.Session, SessionComponent.Instance.Session.session);
         }
 
         [Fact]
         public void ARealmOrGateRefusalStopsTheLogin()
         {
-            this.Reply("A0002_Login_C2R", "A0002_Login_R2C", "{\"Error\": 200102}");
+            List<string> errors = new List<string>();
+            Application.LogCallback onLog = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
+            Application.logMessageReceived += onLog;
+            this.Reply("A0002_Login_C2R", "A0002_Login_R2C", "{\"Error\": 200101}");
             LoginHelper.Login("pilot7", "secret").Coroutine();
-            World.RunUntil(() => this.Received<A0002_Login_C2R>().Length == 1);
+            World.RunUntil(() => errors.Count == 1);
             World.Run(1);
+            Application.logMessageReceived -= onLog;
+            Assert.Equal(new[] { "登录失败...>200101" }, errors);
             Assert.Empty(this.Received<A0003_LoginGate_C2G>());
 
             World.Fresh();
             this.server.Replies.Remove("A0002_Login_C2R");
             this.Reply("A0002_Login_C2R", "A0002_Login_R2C", $"{{\"GateAddress\": \"{this.server.Address}\", \"GateLoginKey\": 5}}");
-            this.Reply("A0003_LoginGate_C2G", "A0003_LoginGate_G2C", "{\"Error\": 100006}");
+            this.Reply("A0003_LoginGate_C2G", "A0003_LoginGate_G2C", "{\"Error\": 100007}");
             LoginHelper.Login("pilot7", "secret").Coroutine();
             World.RunUntil(() => this.Received<A0003_LoginGate_C2G>().Length == 1);
-            World.Run(1);
+            // Replies come in order: once this one is in, the gate's refusal has been handled.
+            ETTask<IResponse> probe = SessionComponent.Instance.Session.Call(new C2G_GetLobbyMapInfo());
+            World.RunUntil(() => probe.IsCompleted);
             Assert.Empty(this.Received<C2G_Heartbeat>());
             Assert.Null(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
             Assert.False(InLobby());
@@ -107,7 +119,7 @@ namespace Tests
             Assert.Contains("登陆已成功，不需要操作", logs);
             Assert.DoesNotContain("登陆超时，请重新尝试", World.Tips());
 
-            // A reconnection reports nothing to the Java side, adds no second heartbeat and stays on its view.
+            // A reconnection reports nothing to the Java side, gives its new session a heartbeat and stays on its view.
             ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             AndroidJavaObject.CallLog.Clear();
             LoginHelper.CommonLogin(4, "acc", true).Coroutine();
@@ -115,7 +127,7 @@ namespace Tests
             World.Run(0.5f);
             Assert.Equal("acc@1030@imei9@oaid9", this.Received<A0002_Login_C2R>()[1].DataStr);
             Assert.DoesNotContain(AndroidJavaObject.CallLog, c => c.StartsWith("onUser") || c.StartsWith("reyun"));
-            Assert.Null(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
+            Assert.NotNull(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
             Assert.False(InLobby());
         }
 
