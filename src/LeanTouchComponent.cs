@@ -51,6 +51,11 @@ namespace ETHotfix
         /// 是否穿透炮
         /// </summary>
         public bool IsQiShe;
+        /// <summary>
+        /// 未结束的buf计时数
+        /// </summary>
+        private int kuangBaoTimers;
+        private int qiSheTimers;
         public void Awake()
 		{
             var leanTouchGameObject = GameObject.Instantiate(BResources.Load<GameObject>("Prefabs/LeanTouch/LeanTouch"));
@@ -73,11 +78,12 @@ namespace ETHotfix
         }
 
         /// <summary>
-        /// Each call starts its own timer, so overlapping buffs end at the first timer to expire.
+        /// Each call starts its own timer; overlapping buffs end when the last timer expires.
         /// </summary>
         public void StartKuangBao(int time)
 		{
 			this.IsKuangBao = true;
+            this.kuangBaoTimers++;
             //关闭buf
             IEnumeratorTool.StartCoroutine(this.OnCloseKuangBao(time));
             Game.Scene.GetComponent<PlayerComponent>().StartKuangBao();
@@ -86,6 +92,10 @@ namespace ETHotfix
         IEnumerator OnCloseKuangBao(int time)
         {
             yield return new WaitForSeconds(time);
+            if (--this.kuangBaoTimers > 0)
+            {
+                yield break;
+            }
 
             this.IsKuangBao = false;
             Game.Scene.GetComponent<PlayerComponent>().EndKuangBao();
@@ -95,6 +105,7 @@ namespace ETHotfix
         public void StartQiShe(int time)
         {
             this.IsQiShe = true;
+            this.qiSheTimers++;
             //关闭buf
             IEnumeratorTool.StartCoroutine(this.OnCloseQiShe(time));
         }
@@ -102,6 +113,10 @@ namespace ETHotfix
         IEnumerator OnCloseQiShe(int time)
         {
             yield return new WaitForSeconds(time);
+            if (--this.qiSheTimers > 0)
+            {
+                yield break;
+            }
 
             this.IsQiShe = false;
         }
@@ -111,10 +126,10 @@ namespace ETHotfix
 		/// </summary>
 		IEnumerator OnAutoFire()
 		{
-			// Runs for the component's lifetime. Auto fire takes precedence over touch, and when
+			// Runs until the component is disposed. Auto fire takes precedence over touch, and when
 			// the player is idle or firing is blocked, the loop polls slowly so it does not spin
 			// every frame.
-			while (true)
+			while (!this.IsDisposed)
             {
                 if (CanFire == false)
                 {

@@ -105,6 +105,15 @@ namespace Tests
             this.shots.Clear();
             World.Run(1);
             AssertIntervals(this.shots.Select(s => s.time), 0.2f);
+
+            // A second pickup while the first runs: the buff lasts until the second's time is up.
+            touch.StartKuangBao(2);
+            World.Run(1);
+            touch.StartKuangBao(2);
+            World.Run(1.5f);
+            Assert.Equal((true, "kai3"), (touch.IsKuangBao, Animation()));
+            World.Run(0.6f);
+            Assert.Equal((false, "da3"), (touch.IsKuangBao, Animation()));
         }
 
         [Fact]
@@ -123,6 +132,27 @@ namespace Tests
             World.Run(1);
             Assert.NotEmpty(this.shots);
             Assert.All(this.shots, s => Assert.False(s.qiShe));
+
+            touch.StartQiShe(1);
+            World.Run(0.5f);
+            touch.StartQiShe(1);
+            World.Run(0.7f);
+            Assert.True(touch.IsQiShe);
+            World.Run(0.4f);
+            Assert.False(touch.IsQiShe);
+        }
+
+        [Fact]
+        public void DisposingTheTouchComponentStopsItsFiring()
+        {
+            LeanTouchComponent touch = this.StartFiring();
+            DataListenerTools.SetData(DataListenerComponent.Instance.CustomDataListenerServer, Msg.AutoAttackChange, true);
+            World.Run(0.5f);
+            touch.Dispose();
+            World.Run(0.3f);
+            int count = this.shots.Count;
+            World.Run(2);
+            Assert.Equal(count, this.shots.Count);
         }
 
         [Fact]
