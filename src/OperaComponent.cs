@@ -56,6 +56,7 @@ namespace ETHotfix
                     frameClickMap.X = ClickPoint.x;
                     frameClickMap.Y = ClickPoint.y;
                     frameClickMap.Z = ClickPoint.z;
+                    SessionComponent.Instance.Session.Send(frameClickMap);
                 }
             }
         }

@@ -180,8 +180,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ARightClickOnTheMapSetsTheClickPoint()
+        public void ARightClickOnTheMapSetsTheClickPointAndSendsIt()
         {
+            using GameServer.ReplyServer server = World.StartServer();
+            LoginHelper.Login("pilot7", "secret").Coroutine();
+            World.RunUntil(() => BDFramework.ScreenView.ScreenViewManager.Inst.MainLayer.CheckCurrentView(global::Game.ScreenViewEnum.Lobby));
             OperaComponent opera = Scene.Scene.GetComponent<OperaComponent>();
             GameObject map = new GameObject("map") { layer = LayerMask.NameToLayer("Map") };
             map.transform.position = new Vector3(10, 20, 5);
@@ -195,11 +198,15 @@ namespace Tests
             Assert.Equal(Vector3.zero, opera.ClickPoint);
             Click(1);
             Assert.Equal(new Vector3(11, 19, 4), opera.ClickPoint);
+            World.RunUntil(() => server.Received.OfType<ETModel.Frame_ClickMap>().Any());
+            ETModel.Frame_ClickMap sent = server.Received.OfType<ETModel.Frame_ClickMap>().Single();
+            Assert.Equal((11f, 19f, 4f), (sent.X, sent.Y, sent.Z));
 
             // Off the map, or on a collider of another layer: the old point stays.
             Input.mousePosition = new Vector3(50, 50, 0);
             Click(1);
             Assert.Equal(new Vector3(11, 19, 4), opera.ClickPoint);
+            Assert.Single(server.Received.OfType<ETModel.Frame_ClickMap>());
         }
 
         private static void Click(int button)

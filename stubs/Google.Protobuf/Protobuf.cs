@@ -62,6 +62,7 @@ namespace Google.Protobuf
         public void WriteString(string value) => this.Inner.WriteString(value);
         public void WriteBool(bool value) => this.Inner.WriteBool(value);
         public void WriteDouble(double value) => this.Inner.WriteDouble(value);
+        public void WriteFloat(float value) => this.Inner.WriteFloat(value);
 
         public void WriteMessage(IMessage value)
         {
@@ -102,6 +103,7 @@ namespace Google.Protobuf
         public string ReadString() => this.inner.ReadString();
         public bool ReadBool() => this.inner.ReadBool();
         public double ReadDouble() => this.inner.ReadDouble();
+        public float ReadFloat() => this.inner.ReadFloat();
         public bool IsAtEnd => this.inner.IsAtEnd;
         public void SkipLastField() => this.inner.SkipLastField();
 
