@@ -124,10 +124,9 @@ namespace Tests
             AndroidJavaObject.CallLog.Clear();
             LoginHelper.CommonLogin(4, "acc", true).Coroutine();
             World.RunUntil(() => this.Received<A0003_LoginGate_C2G>().Length == 2);
-            World.Run(0.5f);
+            World.RunUntil(() => SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>() != null);
             Assert.Equal("acc@1030@imei9@oaid9", this.Received<A0002_Login_C2R>()[1].DataStr);
             Assert.DoesNotContain(AndroidJavaObject.CallLog, c => c.StartsWith("onUser") || c.StartsWith("reyun"));
-            Assert.NotNull(SessionComponent.Instance.Session.GetComponent<HeartbeatComponent>());
             Assert.False(InLobby());
         }
 
