@@ -6,14 +6,14 @@ using ETModel;
 namespace ETHotfix
 {
     /// <summary>
-    /// Protobuf message for opcode 17001: CountDown is field 1, Score 2, RpcId 90, Erorr 91,
+    /// Protobuf message for opcode 17001: CountDown is field 1, Score 2, RpcId 90, Error 91,
     /// Message 92 and ActorId 93. WriteTo, CalculateSize and MergeFrom must agree on these numbers.
     /// </summary>
     [ETModel.Message(17001)]
 	public class Actor_TreasureReward : Google.Protobuf.IMessage, IActorMessage, IMessage
 	{
 		private int rpcId_;
-		private int erorr_;
+		private int error_;
 		private long actorId_;
 		private int countDown_;
 		private int score_;
@@ -35,12 +35,12 @@ namespace ETHotfix
                 rpcId_ = value;
             }
         }
-        public int Erorr
+        public int Error
         {
-            get { return erorr_; }
+            get { return error_; }
             set
             {
-                erorr_ = value;
+                error_ = value;
             }
         }
         public string Message
@@ -101,10 +101,10 @@ namespace ETHotfix
                 output.WriteRawTag(208, 5);
                 output.WriteInt32(RpcId);
             }
-            if (Erorr != 0)
+            if (Error != 0)
             {
                 output.WriteRawTag(216, 5);
-                output.WriteInt32(Erorr);
+                output.WriteInt32(Error);
             }
             if (Message.Length != 0)
             {
@@ -129,9 +129,9 @@ namespace ETHotfix
                 // this must stay in step with WriteTo.
                 size += 1 + 1 + CodedOutputStream.ComputeInt32Size(RpcId);
             }
-            if (Erorr != 0)
+            if (Error != 0)
             {
-                size += 1 + 1 + CodedOutputStream.ComputeInt32Size(Erorr);
+                size += 1 + 1 + CodedOutputStream.ComputeInt32Size(Error);
             }
             if (Message.Length != 0)
             {
@@ -161,7 +161,7 @@ namespace ETHotfix
             countDown_ = 0;
             score_ = 0;
             rpcId_ = 0;
-            erorr_ = 0;
+            error_ = 0;
             message_ = "";
             actorId_ = 0L;
             // ReadTag returns 0 at the end of input, which ends the loop.
@@ -186,7 +186,7 @@ namespace ETHotfix
                         }
                     case 728:
                         {
-                            Erorr = input.ReadInt32();
+                            Error = input.ReadInt32();
                             break;
                         }
                     case 738:

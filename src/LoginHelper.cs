@@ -34,7 +34,7 @@ namespace ETHotfix
         /// <summary>
         /// java中的Unity平台类名
         /// </summary>
-        private const string JAVA_CLASS_Name = "com.unity3d.player.UnityPlayer";
+        private const string JAVA_CLASS_NAME = "com.unity3d.player.UnityPlayer";
         
         /// <summary>
         /// 登录
@@ -82,12 +82,12 @@ namespace ETHotfix
 
             // 创建一个ETHotfix层的Session, 用来进行消息的接收
             // Added only when missing, so a later login reuses it and swaps its Session.
-            Session session1 = ComponentFactory.Create<Session, ETModel.Session>(gateSession, true);
+            Session hotfixSession = ComponentFactory.Create<Session, ETModel.Session>(gateSession, true);
             if (Game.Scene.GetComponent<SessionComponent>() == null)
             {
                 Game.Scene.AddComponent<SessionComponent>();
             }
-            Game.Scene.GetComponent<SessionComponent>().Session = session1;
+            Game.Scene.GetComponent<SessionComponent>().Session = hotfixSession;
 
             var g2CLoginGate = (A0003_LoginGate_G2C)await SessionComponent.Instance.Session.Call(new A0003_LoginGate_C2G() { GateLoginKey = r2CLogin.GateLoginKey });
             if (g2CLoginGate.Error != 0)
@@ -230,7 +230,7 @@ namespace ETHotfix
                 });
             }
 
-            int plantformType = HardwareInfos.GetPlatformType();
+            int platformType = HardwareInfos.GetPlatformType();
             GameConfig gameConfig = Config.Inst.Data;
             ETModel.Session session = ETModel.Game.Scene.GetComponent<NetOuterComponent>().Create(gameConfig.ServerAddress());
             Session realmSession = ComponentFactory.Create<Session, ETModel.Session>(session, true);
@@ -238,7 +238,7 @@ namespace ETHotfix
             A0002_Login_R2C r2CLogin;
             try
             {
-                r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlantformType = plantformType, DataStr = dataStr});
+                r2CLogin = (A0002_Login_R2C)await realmSession.Call(new A0002_Login_C2R() { LoginType = loginType, PlatformType = platformType, DataStr = dataStr});
             }
             finally
             {

@@ -31,7 +31,7 @@ namespace ETHotfix
         /// <summary>
         /// Returns the first entry with IsEquip set, or null if none.
         /// </summary>
-        public static CannonMultipleInfo GetEquipedCannonMultipleInfo()
+        public static CannonMultipleInfo GetEquippedCannonMultipleInfo()
         {
             foreach(CannonMultipleInfo info in CannonMultipleInfos)
             {
@@ -46,7 +46,7 @@ namespace ETHotfix
         /// greater-than keeps the earlier entry on a tie. Example: unlocked Levels 1, 3, 3 give the
         /// first Level 3 entry.
         /// </summary>
-        public static CannonMultipleInfo CannonMultipleMaxUnloCkInfo()
+        public static CannonMultipleInfo CannonMultipleMaxUnlockInfo()
         {
             if (CannonMultipleInfos == null || CannonMultipleInfos.Count == 0)
                 return null;

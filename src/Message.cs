@@ -332,12 +332,10 @@ namespace ETHotfix
 				output.WriteRawTag(24);
 				output.WriteInt32(MonsterLevel);
 			}
-			// The MontserPrefab spelling is part of the public property name, so renaming it
-			// changes the API without changing the wire format.
-			if (MontserPrefab.Length != 0) 
+			if (MonsterPrefab.Length != 0) 
 			{
 				output.WriteRawTag(34);
-				output.WriteString(MontserPrefab);
+				output.WriteString(MonsterPrefab);
 			}
 		}
 
@@ -356,9 +354,9 @@ namespace ETHotfix
 			{
 				size += 1 + CodedOutputStream.ComputeInt32Size(MonsterLevel);
 			}
-			if (MontserPrefab.Length != 0) 
+			if (MonsterPrefab.Length != 0) 
 			{
-				size += 1 + CodedOutputStream.ComputeStringSize(MontserPrefab);
+				size += 1 + CodedOutputStream.ComputeStringSize(MonsterPrefab);
 			}
 			return size;
 		}
@@ -368,7 +366,7 @@ namespace ETHotfix
 			monsterId_ = 0;
 			monsterName_ = "";
 			monsterLevel_ = 0;
-			montserPrefab_ = "";
+			monsterPrefab_ = "";
 			uint tag;
 			while ((tag = input.ReadTag()) != 0)
 			{
@@ -394,7 +392,7 @@ namespace ETHotfix
 					}
 					case 34:
 					{
-						MontserPrefab = input.ReadString();
+						MonsterPrefab = input.ReadString();
 						break;
 					}
 				}
@@ -428,17 +426,17 @@ namespace ETHotfix
             set { monsterLevel_ = value; }
         }
 
-        public string MontserPrefab
+        public string MonsterPrefab
         {
-            get { return montserPrefab_; }
-            set { montserPrefab_ = ProtoPreconditions.CheckNotNull(value, "value"); }
+            get { return monsterPrefab_; }
+            set { monsterPrefab_ = ProtoPreconditions.CheckNotNull(value, "value"); }
         }
 
 			
 		private int monsterId_;
 		private string monsterName_ = "";
 		private int monsterLevel_;
-		private string montserPrefab_ = "";
+		private string monsterPrefab_ = "";
 			
 	}
 

@@ -35,7 +35,7 @@ namespace ETHotfix
 			guiProgressBar = progressObj.GetComponent<GuiProgressBar>();
 			guiProgressBar.Value = 1;
 		}
-		public Vector3 Postion
+		public Vector3 Position
 		{
 			get
 			{

@@ -574,20 +574,20 @@ namespace ETHotfix {
     [Message(18020)]
     public class ProtoUserRedPocket : IMessage {
         /// <summary>
-        /// Field 1 is RedPocketCodition, spelled as it is. Field 2 is the repeated reward list.
+        /// Field 1 is RedPocketCondition. Field 2 is the repeated reward list.
         /// Field 3 is Progress.
         /// </summary>
-        private int redPocketCodition_;
+        private int redPocketCondition_;
         private int progress_;
 
         public static MessageParser<ProtoUserRedPocket> Parser { get { return _parser; } }
         /// <summary>
         /// 红包条件钻石数
         /// </summary>
-        public int RedPocketCodition {
-            get { return redPocketCodition_; }
+        public int RedPocketCondition {
+            get { return redPocketCondition_; }
             set {
-                redPocketCodition_ = value;
+                redPocketCondition_ = value;
             }
         }
         public Google.Protobuf.Collections.RepeatedField<int> RedDiamondRewards {
@@ -607,9 +607,9 @@ namespace ETHotfix {
         }
 
         public void WriteTo(CodedOutputStream output) {
-            if (RedPocketCodition != 0) {
+            if (RedPocketCondition != 0) {
                 output.WriteRawTag(8);
-                output.WriteInt32(RedPocketCodition);
+                output.WriteInt32(RedPocketCondition);
             }
             // The list is written with codec tag 18, which gives one packed, length-delimited
             // record holding every value. This write sits between fields 1 and 3 to keep field
@@ -623,8 +623,8 @@ namespace ETHotfix {
 
         public int CalculateSize() {
             int size = 0;
-            if (RedPocketCodition != 0) {
-                size += 1 + CodedOutputStream.ComputeInt32Size(RedPocketCodition);
+            if (RedPocketCondition != 0) {
+                size += 1 + CodedOutputStream.ComputeInt32Size(RedPocketCondition);
             }
             size += redDiamondRewards_.CalculateSize(_repeated_redDiamondRewards_codec);
             if (Progress != 0) {
@@ -636,7 +636,7 @@ namespace ETHotfix {
         /// The int list holds no pooled objects, so Clear is enough. Nothing is recycled.
         /// </summary>
         public void MergeFrom(CodedInputStream input) {
-            redPocketCodition_ = 0;
+            redPocketCondition_ = 0;
             redDiamondRewards_.Clear();
             progress_ = 0;
             uint tag;
@@ -646,7 +646,7 @@ namespace ETHotfix {
                         input.SkipLastField();
                         break;
                     case 8: {
-                        RedPocketCodition = input.ReadInt32();
+                        RedPocketCondition = input.ReadInt32();
                         break;
                     }
                     // Field 2 can arrive packed (tag 18, wire type 2) or as separate varints (tag

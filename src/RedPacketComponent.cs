@@ -84,7 +84,7 @@ namespace ETHotfix
             //红包配置
             Actor_GetRedPocketProgress message = this.Progress;
             int inBattleCount = MapHelper.GetInBattleCount();
-            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquipedCannonMultipleInfo();
+            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquippedCannonMultipleInfo();
 
 
             // Config thresholds are assumed ascending, so the scan stops at the first one not yet
@@ -92,7 +92,7 @@ namespace ETHotfix
             int index = -1;
             for (int i = 0; i < message.RedPocketConfig.Count; i++)
             {
-                int x = message.RedPocketConfig[i].RedPocketCodition;
+                int x = message.RedPocketConfig[i].RedPocketCondition;
                 if (message.UserHarm >= x)
                 {
                     index = i;
@@ -112,7 +112,7 @@ namespace ETHotfix
             //红包配置
             Actor_GetRedPocketProgress message = this.Progress;
             int inBattleCount = MapHelper.GetInBattleCount();
-            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquipedCannonMultipleInfo();
+            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquippedCannonMultipleInfo();
 
 
             // If every threshold is already reached, the loop never assigns, so index stays 2 and
@@ -120,7 +120,7 @@ namespace ETHotfix
             int index = 2;
             for (int i = 0; i < message.RedPocketConfig.Count; i++)
             {
-                int x = message.RedPocketConfig[i].RedPocketCodition;
+                int x = message.RedPocketConfig[i].RedPocketCondition;
                 if (message.UserHarm >= x)
                 {
                     continue;
@@ -130,7 +130,7 @@ namespace ETHotfix
             }
 
             int harm = message.UserHarm;
-            int redHarm = message.RedPocketConfig[index].RedPocketCodition;
+            int redHarm = message.RedPocketConfig[index].RedPocketCondition;
             // The division rounds up on the harm still needed. For example, threshold 1000, harm
             // 400, 2 in battle and level 50: 600/100 gives 6. A zero battle count or level throws.
             long attackCount = (redHarm - harm) / (inBattleCount * cannonMultipleInfo.Level);
@@ -154,11 +154,11 @@ namespace ETHotfix
             //红包配置
             Actor_GetRedPocketProgress message = this.Progress;
             int inBattleCount = MapHelper.GetInBattleCount();
-            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquipedCannonMultipleInfo();
+            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquippedCannonMultipleInfo();
 
 
             int harm = message.UserHarm;
-            int redHarm = message.RedPocketConfig[index].RedPocketCodition;
+            int redHarm = message.RedPocketConfig[index].RedPocketCondition;
             // Counted as the form above: per shot, battle count times level, rounded up on the harm
             // still needed. No clamp is applied, so a reached threshold gives a negative or zero count.
             long attackCount = (redHarm - harm) / (inBattleCount * cannonMultipleInfo.Level);
@@ -180,7 +180,7 @@ namespace ETHotfix
             //红包配置
             Actor_GetRedPocketProgress message = this.Progress;
             // Index must be within RedPocketConfig, or the access throws.
-            int x = message.RedPocketConfig[index].RedPocketCodition;
+            int x = message.RedPocketConfig[index].RedPocketCondition;
             if (message.UserHarm >= x)
             {
                 return true;

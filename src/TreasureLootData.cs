@@ -72,13 +72,13 @@ namespace ETHotfix
             }
         }
 
-        private int peoPleMax_;
-        public int PeoPleMax {
+        private int peopleMax_;
+        public int PeopleMax {
             get {
-                return peoPleMax_;
+                return peopleMax_;
             }
             set {
-                peoPleMax_ = value;
+                peopleMax_ = value;
             }
         }
 
@@ -165,9 +165,9 @@ namespace ETHotfix
                 output.WriteRawTag(40);
                 output.WriteInt32(RewardItemNum);
             }
-            if (PeoPleMax != 0) {
+            if (PeopleMax != 0) {
                 output.WriteRawTag(48);
-                output.WriteInt32(PeoPleMax);
+                output.WriteInt32(PeopleMax);
             }
             if (OpenTime.Length != 0) {
                 output.WriteRawTag(58);
@@ -213,8 +213,8 @@ namespace ETHotfix
             if (RewardItemNum != 0) {
                 size += 1 + pb::CodedOutputStream.ComputeInt32Size(RewardItemNum);
             }
-            if (PeoPleMax != 0) {
-                size += 1 + pb::CodedOutputStream.ComputeInt32Size(PeoPleMax);
+            if (PeopleMax != 0) {
+                size += 1 + pb::CodedOutputStream.ComputeInt32Size(PeopleMax);
             }
             if (OpenTime.Length != 0) {
                 size += 1 + pb::CodedOutputStream.ComputeStringSize(OpenTime);
@@ -243,7 +243,7 @@ namespace ETHotfix
             enrollRequireItemNum_ = 0;
             rewardItemId_ = 0;
             rewardItemNum_ = 0;
-            peoPleMax_ = 0;
+            peopleMax_ = 0;
             openTime_ = "";
             dayHasJoinCount_ = 0;
             dayJoinPeopleCount_ = 0;
@@ -280,7 +280,7 @@ namespace ETHotfix
                         break;
                     }
                     case 48: {
-                        PeoPleMax = input.ReadInt32();
+                        PeopleMax = input.ReadInt32();
                         break;
                     }
                     case 58: {

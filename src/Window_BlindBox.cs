@@ -41,9 +41,9 @@ namespace ETHotfix
                 {
                     return;
                 }
-				if (NoviceComponent.Instance.FirPoputUpQueue.Count > 0)
+				if (NoviceComponent.Instance.FirstPopupQueue.Count > 0)
 				{
-					var popType = NoviceComponent.Instance.FirPoputUpQueue.Dequeue();
+					var popType = NoviceComponent.Instance.FirstPopupQueue.Dequeue();
 
 					ManagerBase<UIManager, UIAttribute>.Inst.ShowWindow(popType);
 				}

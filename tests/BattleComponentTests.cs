@@ -229,7 +229,7 @@ namespace Tests
             ProgressBar bar = ComponentFactory.Create<ProgressBar, GameObject, Monster>(barObject, new Monster { HP = 500 }, true);
             Assert.Equal("500 / 500", info.GetComponent<TMPro.TMP_Text>().text);
             Assert.Equal(1f, barObject.GetComponent<GuiProgressBar>().Value);
-            bar.Postion = new Vector3(3, 4, 0);
+            bar.Position = new Vector3(3, 4, 0);
             Assert.Equal(new Vector3(3, 4, 0), bar.GameObject.transform.position);
             bar.Dispose();
             Assert.Equal(0f, barObject.GetComponent<GuiProgressBar>().Value);

@@ -85,17 +85,17 @@ namespace Tests
             CannonMultipleInfo first3 = new CannonMultipleInfo { IsUnLock = true, Level = 3, PrefabPath = "b" };
             CannonMultipleInfo second3 = new CannonMultipleInfo { IsUnLock = true, Level = 3, PrefabPath = "c" };
             MapHelper.CannonMultipleInfos = new RepeatedField<CannonMultipleInfo> { locked, first3, second3 };
-            Assert.Null(MapHelper.GetEquipedCannonMultipleInfo());
+            Assert.Null(MapHelper.GetEquippedCannonMultipleInfo());
             // The first entry is the start, locked or not; only a higher unlocked level replaces it.
-            Assert.Same(locked, MapHelper.CannonMultipleMaxUnloCkInfo());
+            Assert.Same(locked, MapHelper.CannonMultipleMaxUnlockInfo());
             locked.Level = 1;
-            Assert.Same(first3, MapHelper.CannonMultipleMaxUnloCkInfo());
+            Assert.Same(first3, MapHelper.CannonMultipleMaxUnlockInfo());
             second3.IsEquip = true;
-            Assert.Same(second3, MapHelper.GetEquipedCannonMultipleInfo());
+            Assert.Same(second3, MapHelper.GetEquippedCannonMultipleInfo());
             Assert.Same(second3, MapHelper.GetCannonMultipleInfoByWeapon("c"));
             Assert.Null(MapHelper.GetCannonMultipleInfoByWeapon("d"));
             MapHelper.CannonMultipleInfos = new RepeatedField<CannonMultipleInfo>();
-            Assert.Null(MapHelper.CannonMultipleMaxUnloCkInfo());
+            Assert.Null(MapHelper.CannonMultipleMaxUnlockInfo());
         }
 
         [Fact]

@@ -105,7 +105,7 @@ namespace Tests
             Application.platform = RuntimePlatform.WindowsEditor;
 
             A0002_Login_C2R realm = Assert.Single(this.Received<A0002_Login_C2R>());
-            Assert.Equal((5, 1, "code123@1030@imei9@oaid9@WECHAT_LOGIN_APP_ID_CHANNEL_1030"), (realm.LoginType, realm.PlantformType, realm.DataStr));
+            Assert.Equal((5, 1, "code123@1030@imei9@oaid9@WECHAT_LOGIN_APP_ID_CHANNEL_1030"), (realm.LoginType, realm.PlatformType, realm.DataStr));
             Assert.Equal(("code123", "wx-token"), (PlayerPrefs.GetString("LoginVoucher"), PlayerPrefs.GetString("WechatLoginToken")));
             Assert.Equal(new[] { "reyunInit()", "onUserRegister(42)", "onUserLogin(42)" },
                 AndroidJavaObject.CallLog.Where(c => c.StartsWith("reyun") || c.StartsWith("onUser")));

@@ -150,21 +150,21 @@ namespace Tests
         public void ClosingAWindowInTheLobbyShowsTheNextQueuedPopup()
         {
             Transform window = OpenWindow(WinEnum.Win_BlindBox, "Window_BlindBox(Clone)");
-            NoviceComponent.Instance.FirPoputUpQueue.Enqueue(WinEnum.Win_TreasureLoot);
-            NoviceComponent.Instance.FirPoputUpQueue.Enqueue(WinEnum.Win_BlindBox);
+            NoviceComponent.Instance.FirstPopupQueue.Enqueue(WinEnum.Win_TreasureLoot);
+            NoviceComponent.Instance.FirstPopupQueue.Enqueue(WinEnum.Win_BlindBox);
             Click(window, "CloseBtn");
             Assert.False(window.gameObject.activeSelf);
             Transform loot = GameObject.Find("Window_TreasureLoot(Clone)").transform;
             Click(loot, "CloseBtn");
             Assert.False(loot.gameObject.activeSelf);
             Assert.True(window.gameObject.activeSelf);
-            Assert.Empty(NoviceComponent.Instance.FirPoputUpQueue);
+            Assert.Empty(NoviceComponent.Instance.FirstPopupQueue);
 
             // Away from the lobby, the blind box leaves the queue alone.
-            NoviceComponent.Instance.FirPoputUpQueue.Enqueue(WinEnum.Win_TreasureLoot);
+            NoviceComponent.Instance.FirstPopupQueue.Enqueue(WinEnum.Win_TreasureLoot);
             ScreenViewManager.Inst.MainLayer.BeginNavTo(global::Game.ScreenViewEnum.Login);
             Click(window, "CloseBtn");
-            Assert.Single(NoviceComponent.Instance.FirPoputUpQueue);
+            Assert.Single(NoviceComponent.Instance.FirstPopupQueue);
         }
 
         [Fact]
@@ -199,7 +199,7 @@ namespace Tests
         public void AFreeRoundAlreadyJoinedWaitsForItsDraw()
         {
             this.Reply("Actor_TreasureLootData", "Actor_TreasureLootData",
-                "{\"TreasureLootDatas\": [{\"LootDayId\": 9, \"RewardItemId\": 2, \"RewardItemNum\": 6000000, \"PeoPleMax\": 5, \"DayJoinPeopleCount\": 1, \"SelfCodes\": [\"7\"]}]}");
+                "{\"TreasureLootDatas\": [{\"LootDayId\": 9, \"RewardItemId\": 2, \"RewardItemNum\": 6000000, \"PeopleMax\": 5, \"DayJoinPeopleCount\": 1, \"SelfCodes\": [\"7\"]}]}");
             Transform window = OpenWindow(WinEnum.Win_TreasureLoot, "Window_TreasureLoot(Clone)");
             World.RunUntil(() => Rows(window.Find("ScrollView")).Length == 1);
             Transform row = Rows(window.Find("ScrollView"))[0];

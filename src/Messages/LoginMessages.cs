@@ -14,7 +14,7 @@ namespace ETHotfix
 
 		public int LoginType { get; set; }
 
-		public int PlantformType { get; set; }
+		public int PlatformType { get; set; }
 
 		private string dataStr_ = "";
 
@@ -33,10 +33,10 @@ namespace ETHotfix
 				output.WriteRawTag(8);
 				output.WriteInt32(LoginType);
 			}
-			if (PlantformType != 0)
+			if (PlatformType != 0)
 			{
 				output.WriteRawTag(16);
-				output.WriteInt32(PlantformType);
+				output.WriteInt32(PlatformType);
 			}
 			if (DataStr.Length != 0)
 			{
@@ -57,9 +57,9 @@ namespace ETHotfix
 			{
 				num += 1 + CodedOutputStream.ComputeInt32Size(LoginType);
 			}
-			if (PlantformType != 0)
+			if (PlatformType != 0)
 			{
-				num += 1 + CodedOutputStream.ComputeInt32Size(PlantformType);
+				num += 1 + CodedOutputStream.ComputeInt32Size(PlatformType);
 			}
 			if (DataStr.Length != 0)
 			{
@@ -75,7 +75,7 @@ namespace ETHotfix
 		public void MergeFrom(CodedInputStream input)
 		{
 			this.LoginType = 0;
-			this.PlantformType = 0;
+			this.PlatformType = 0;
 			this.DataStr = "";
 			this.RpcId = 0;
 			uint num;
@@ -90,7 +90,7 @@ namespace ETHotfix
 					}
 					case 16U:
 					{
-						this.PlantformType = input.ReadInt32();
+						this.PlatformType = input.ReadInt32();
 						continue;
 					}
 					case 26U:

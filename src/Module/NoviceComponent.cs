@@ -18,6 +18,6 @@ namespace ETHotfix
 	{
 		public static NoviceComponent Instance;
 
-		public Queue<WinEnum> FirPoputUpQueue = new Queue<WinEnum>();
+		public Queue<WinEnum> FirstPopupQueue = new Queue<WinEnum>();
 	}
 }

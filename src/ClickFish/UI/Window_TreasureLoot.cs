@@ -55,8 +55,8 @@ namespace ClickFish.UI
 
                 // Closing shows at most one queued popup, so each popup in the queue opens on a
                 // later close.
-                if(NoviceComponent.Instance.FirPoputUpQueue.Count>0){
-                    WinEnum winEnum = NoviceComponent.Instance.FirPoputUpQueue.Dequeue();
+                if(NoviceComponent.Instance.FirstPopupQueue.Count>0){
+                    WinEnum winEnum = NoviceComponent.Instance.FirstPopupQueue.Dequeue();
                     UIManager.Inst.ShowWindow(winEnum);
                 }
             });
@@ -239,7 +239,7 @@ namespace ClickFish.UI
             if (Data.EnrollRequireItemId == 0)
                 item.transform.Find("PeopleCount").GetComponent<Text>().text = "";
             else
-                item.transform.Find("PeopleCount").GetComponent<Text>().text = string.Format("{0}/{1}", Data.DayJoinPeopleCount, Data.PeoPleMax);
+                item.transform.Find("PeopleCount").GetComponent<Text>().text = string.Format("{0}/{1}", Data.DayJoinPeopleCount, Data.PeopleMax);
             
             // The entry-fee icon is looked up by the required item id, including id 0 for free
             // rounds; if nothing loads, the button icon is left as it was.
@@ -253,7 +253,7 @@ namespace ClickFish.UI
 
             // A full round hides the join button. The free-round check below can only hide it
             // further, never show it again.
-            if (Data.DayJoinPeopleCount >= Data.PeoPleMax)
+            if (Data.DayJoinPeopleCount >= Data.PeopleMax)
             {
                 item.transform.Find("BtnGet").gameObject.SetActive(false);
                 item.transform.Find("WaitOpen").gameObject.SetActive(true);
