@@ -393,7 +393,7 @@ namespace ETHotfix
         {
             try
             {
-                using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(JAVA_CLASS_NAME))
                 {
                     using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
                     {
@@ -413,7 +413,7 @@ namespace ETHotfix
         {
             try
             {
-                using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaClass androidJavaClass = new AndroidJavaClass(JAVA_CLASS_NAME))
                 {
                     using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
                     {

@@ -11,7 +11,7 @@ using BDFramework.ScreenView;
 
 namespace ETHotfix
 {
-	[UI(48, "Windows/UFlux/BlindBox/Window_BlindBox")]
+	[UI((int)WinEnum.Win_BlindBox, "Windows/UFlux/BlindBox/Window_BlindBox")]
 	public class Window_BlindBox : AWindow
 	{
 		[TransformPath("CloseBtn")] private Button CloseBtn;

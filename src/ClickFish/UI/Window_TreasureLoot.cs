@@ -14,7 +14,7 @@ using Resources = UnityEngine.Resources;
 
 namespace ClickFish.UI
 {
-	[UIAttribute(47, "Windows/UFlux/TreasureLoot/Window_TreasureLoot")]
+	[UIAttribute((int)WinEnum.Win_TreasureLoot, "Windows/UFlux/TreasureLoot/Window_TreasureLoot")]
     public class Window_TreasureLoot : AWindow
     {
 		[TransformPath("ScrollView")]
