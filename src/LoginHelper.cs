@@ -210,24 +210,11 @@ namespace ETHotfix
             // appends the WeChat app id as a fifth field.
             if (loginType == 5)//WX登录
             {
-                dataStr = string.Format("{0}@{1}@{2}@{3}@{4}", new object[]
-                {
-                dataStr,
-                GetChannelId(),
-                IMEI,
-                OAID,
-                PackageConfigComponent.Instance.WechatLoginAppId
-                });
+                dataStr = string.Format("{0}@{1}@{2}@{3}@{4}", dataStr, GetChannelId(), IMEI, OAID, PackageConfigComponent.Instance.WechatLoginAppId);
             }
             else
             {
-                dataStr = string.Format("{0}@{1}@{2}@{3}", new object[]
-                {
-                    dataStr,
-                    GetChannelId(),
-                    IMEI,
-                    OAID
-                });
+                dataStr = string.Format("{0}@{1}@{2}@{3}", dataStr, GetChannelId(), IMEI, OAID);
             }
 
             int platformType = HardwareInfos.GetPlatformType();
@@ -282,7 +269,7 @@ namespace ETHotfix
                     {
                         try
                         {
-                            LoginHelper.CallJavaFunc("reyunInit", Array.Empty<object>());
+                            LoginHelper.CallJavaFunc("reyunInit");
                         }
                         catch (Exception)
                         {
@@ -291,19 +278,13 @@ namespace ETHotfix
                         {
                             try
                             {
-                                LoginHelper.CallJavaFunc("onUserRegister", new object[]
-                                {
-                                        r2CLogin.UserId.ToString()
-                                });
+                                LoginHelper.CallJavaFunc("onUserRegister", r2CLogin.UserId.ToString());
                             }
                             catch (Exception)
                             {
                             }
                         }
-                        LoginHelper.CallJavaFunc("onUserLogin", new object[]
-                        {
-                            r2CLogin.UserId.ToString()
-                        });
+                        LoginHelper.CallJavaFunc("onUserLogin", r2CLogin.UserId.ToString());
                     }
                     // Same setup as in Login: the model-layer component is created once and its
                     // Session replaced later.

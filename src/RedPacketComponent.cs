@@ -83,9 +83,6 @@ namespace ETHotfix
         {
             //红包配置
             Actor_GetRedPocketProgress message = this.Progress;
-            int inBattleCount = MapHelper.GetInBattleCount();
-            CannonMultipleInfo cannonMultipleInfo = MapHelper.GetEquippedCannonMultipleInfo();
-
 
             // Config thresholds are assumed ascending, so the scan stops at the first one not yet
             // reached; -1 means none can be claimed yet.

@@ -185,7 +185,7 @@ namespace ETHotfix
 
                 if (charge != null)
                 {
-					this.StartBtn.transform.Find("Text").GetComponent<Text>().text = $"{int.Parse(charge.price.ToString())}元购买";
+					this.StartBtn.transform.Find("Text").GetComponent<Text>().text = $"{charge.price}元购买";
 				}
 
             }

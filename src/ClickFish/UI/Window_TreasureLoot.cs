@@ -90,8 +90,8 @@ namespace ClickFish.UI
                 treasureLootHistoryData = p.TreasureLootHistoryDatas;
                 
                 HistoryPanel.transform.Find("Head/Info/SuccessCount").GetComponent<Text>().text = p.SuccessCount.ToString() + "次";
-                HistoryPanel.transform.Find("Head/Info/TotalSuccessRedDiamond").GetComponent<Text>().text = p.TotalSuccessRedDiamond.ToString()??"";
-                HistoryPanel.transform.Find("Head/Info/TotalSuccessGold").GetComponent<Text>().text = p.TotalSuccessGold.ToString()??"";
+                HistoryPanel.transform.Find("Head/Info/TotalSuccessRedDiamond").GetComponent<Text>().text = p.TotalSuccessRedDiamond.ToString();
+                HistoryPanel.transform.Find("Head/Info/TotalSuccessGold").GetComponent<Text>().text = p.TotalSuccessGold.ToString();
                 
                 SetHistoryData();
 
