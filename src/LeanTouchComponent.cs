@@ -60,8 +60,7 @@ namespace ETHotfix
 		{
             var leanTouchGameObject = GameObject.Instantiate(BResources.Load<GameObject>("Prefabs/LeanTouch/LeanTouch"));
 			leanTouchGameObject.transform.SetParent(this.GameObject.transform);
-			// Static Lean Touch events hold this instance; nothing in the shown code unsubscribes
-			// them.
+			// Static Lean Touch events hold this instance; nothing unsubscribes them.
 			LeanTouch.OnFingerDown += this.OnTouchDown;
             LeanTouch.OnFingerUp += this.OnTouchUp;
             

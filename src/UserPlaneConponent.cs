@@ -47,7 +47,7 @@ namespace ETHotfix
         }
 
 		/// <summary>
-		/// Empty hook with no subscribers in the shown code.
+		/// Empty hook; nothing calls it.
 		/// </summary>
 		private void OnDragMoveHotFix()
 		{
